@@ -1,0 +1,24 @@
+using UnityEngine;
+
+/// <summary>
+/// Base for role controllers; subclasses override the lifecycle hooks and call base.
+/// </summary>
+public class RoleCtrl : MonoBehaviour
+{
+    public virtual void OnInit()
+    {
+    }
+
+    public virtual void OnOpen()
+    {
+    }
+
+    public virtual void OnClose()
+    {
+    }
+
+
+    protected virtual void OnBeforeDestroy()
+    {
+    }
+}
