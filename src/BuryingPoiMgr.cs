@@ -22,6 +22,24 @@ public partial class BuryingPoiMgr  {
         Action_log(name);
     }
 
+    /// <summary>
+    /// 发送玩家操作埋点，不等待返回
+    /// </summary>
+    public static void Action_log(string msg)
+    {
+        long role_id;
+        long.TryParse(ConfigMgr.ins.GetRoleID(), out role_id);
+        ACTION_LOGClass log = new ACTION_LOGClass
+        {
+            role_id = role_id,
+            action = 1,
+            msg = msg,
+            version = Application.version,
+            is_new = ConfigMgr.ins.isNew ? 1 : 0,
+        };
+        UnityWebRequest.Post(ServerURL + PORT + ACTION_LOG, JsonConvert.SerializeObject(log)).SendWebRequest();
+    }
+
     public class ServerErrorLog
     {
         /// <summary>

@@ -246,6 +246,22 @@ public class DMap
     {
         return roomList;
     }
+
+    /// <summary>
+    /// 获取已建造的建筑，未建造时为null
+    /// </summary>
+    public DItem getBuild(string buildName)
+    {
+        foreach (DClassRoom room in roomList.Values)
+        {
+            DItem item;
+            if (room.buildItemList.TryGetValue(buildName, out item))
+            {
+                return item;
+            }
+        }
+        return null;
+    }
 }
 
 [System.Serializable]
@@ -315,6 +331,24 @@ public class DBoss
     public float PostZ;
     public int floor;
 }
+
+[System.Serializable]
+public class DItem { }
+
+[System.Serializable]
+public class DBuild { }
+
+[System.Serializable]
+public class DStudent { }
+
+[System.Serializable]
+public class DQuest { }
+
+[System.Serializable]
+public class PowerData { }
+
+[System.Serializable]
+public class BuffData { }
 
 
 /// <summary>

@@ -11,4 +11,24 @@ public partial class Lister : MonoBehaviour, IPointerDownHandler, IPointerUpHand
     public Action<PointerEventData> downAction;
     public Action<PointerEventData> upAction;
     public Action<PointerEventData> exitAction;
+
+    public void OnPointerDown(PointerEventData eventData)
+    {
+        downAction?.Invoke(eventData);
+    }
+
+    public void OnPointerUp(PointerEventData eventData)
+    {
+        upAction?.Invoke(eventData);
+    }
+
+    public void OnDrag(PointerEventData eventData)
+    {
+        dragAction?.Invoke(eventData);
+    }
+
+    public void OnPointerExit(PointerEventData eventData)
+    {
+        exitAction?.Invoke(eventData);
+    }
 }

@@ -53,6 +53,12 @@ public partial class MapMgr : UnitySingleton<MapMgr>
     /// <summary>动画文字动态组</summary>
     public StringBuilder stringBuilder = new StringBuilder();
 
+    /// <summary>各地区的起始点</summary>
+    public List<Vector3> PostList;
+
+    /// <summary>各地区的起始朝向</summary>
+    public List<Vector3> ArgList;
+
     /// <summary>
     /// 获取指定地区的起始点
     /// </summary>

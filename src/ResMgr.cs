@@ -16,6 +16,20 @@ public partial class ResMgr : UnitySingleton<ResMgr>
         return GetAssetByRes<T>(name);
     }
 
+    /// <summary>
+    /// 从缓存取资源，没有时从Resources加载并缓存
+    /// </summary>
+    public T GetAssetByRes<T>(string name) where T : Object
+    {
+        Object asset;
+        if (!assetsCaching.TryGetValue(name, out asset))
+        {
+            asset = Resources.Load<T>(name);
+            assetsCaching[name] = asset;
+        }
+        return asset as T;
+    }
+
     IEnumerator LoadABAssetAsync(string assetbundleName,System.Action end_func)
     {
         AssetCacheManager.Ins.SetAssetInfo(assetbundleName, "r", Application.persistentDataPath + "/", Application.streamingAssetsPath + "/");

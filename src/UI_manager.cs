@@ -5,6 +5,7 @@ public partial class UI_manager : UnitySingleton<UI_manager>
 {
     public GameObject canvas;
     public SelectUIOne_UICtrl SelectUIOne;
+    public MessageOkCancel_UICtrl MessageOkCancel;
     public GameObject rivacyPolicy;
     public Transform ItemCanvas;
     public Transform OneCanvas;
@@ -37,8 +38,23 @@ public partial class UI_manager : UnitySingleton<UI_manager>
     private Dictionary<string, System.Collections.Generic.Queue<UI_ctrl>> m_UIPool
         = new Dictionary<string, System.Collections.Generic.Queue<UI_ctrl>>();
 
+    /// <summary>
+    /// 每层免费宝箱的位置
+    /// </summary>
+    private Vector3[][] freeBox;
+
     void Start()
     {
+        freeBox = new Vector3[FreeViewBox.childCount][];
+        for (int i = 0; i < FreeViewBox.childCount; i++)
+        {
+            Transform floorBox = FreeViewBox.GetChild(i);
+            freeBox[i] = new Vector3[floorBox.childCount];
+            for (int j = 0; j < floorBox.childCount; j++)
+            {
+                freeBox[i][j] = floorBox.GetChild(j).position;
+            }
+        }
     }
     public int InsID;
     private float AddGoldSec;
@@ -46,6 +62,23 @@ public partial class UI_manager : UnitySingleton<UI_manager>
     void Update()
     {
         CheckAddGoldTime();
+    }
+
+    /// <summary>
+    /// 加金币倒计时，每满一秒减一
+    /// </summary>
+    private void CheckAddGoldTime()
+    {
+        gData = ConfigMgr.ins._gdata;
+        if (gData != null && gData.CurrAddGoldTime > 0)
+        {
+            AddGoldSec += Time.deltaTime;
+            if (AddGoldSec >= 1)
+            {
+                AddGoldSec -= 1;
+                gData.CurrAddGoldTime--;
+            }
+        }
     }
     public void ShowRivacyPolicy()
     {

@@ -1,0 +1,7 @@
+/// <summary>
+/// 游戏语言
+/// </summary>
+public enum PRIBEVANLanguage
+{
+    Chinese,
+}

@@ -1,0 +1,3 @@
+public class SelectUIOne_UICtrl : UI_ctrl
+{
+}

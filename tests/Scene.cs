@@ -1,0 +1,24 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// The engine stand-in is shared state: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Each test starts on an empty scene and a fresh persistentDataPath.</summary>
+public abstract class SceneTest
+{
+    protected readonly string persistentPath = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
+
+    protected SceneTest()
+    {
+        PlayerLoop.Clear();
+        Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", persistentPath);
+    }
+
+    protected static T Add<T>(string name) where T : Component
+    {
+        return new GameObject(name).AddComponent<T>();
+    }
+}
