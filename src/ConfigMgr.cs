@@ -100,7 +100,7 @@ public class ConfigMgr : UnitySingleton<ConfigMgr>
     /// <returns></returns>
     public IEnumerator InitDataOver()
     {
-        yield break;
+        yield return LoadSystemData();
     }
 
     /// <summary>
@@ -109,7 +109,42 @@ public class ConfigMgr : UnitySingleton<ConfigMgr>
     /// <returns></returns>
     public IEnumerator LoadSystemData()
     {
+        RoleId = PlayerPrefs.GetString(PlayerPrefsConst.PPConst_RoleID);
+        if (string.IsNullOrEmpty(RoleId))
+        {
+            RoleId = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds().ToString();
+            PlayerPrefs.SetString(PlayerPrefsConst.PPConst_RoleID, RoleId);
+        }
+        string data = PlayerPrefs.GetString(PlayerPrefsConst.PPConst_game_data);
+        if (string.IsNullOrEmpty(data))
+        {
+            _gdata = new GData();
+            isNew = true;
+        }
+        else
+        {
+            _gdata = JsonConvert.DeserializeObject<GData>(data);
+        }
+        mIsDataInited = true;
+        InitSaveTime();
         yield break;
+    }
+
+    /// <summary>
+    /// 定时保存数据
+    /// </summary>
+    void Update()
+    {
+        if (!mIsDataInited)
+        {
+            return;
+        }
+        currSaveTime -= Time.deltaTime;
+        if (currSaveTime <= 0)
+        {
+            GameData.ins.saveData(PlayerPrefsConst.PPConst_game_data, JsonConvert.SerializeObject(_gdata));
+            InitSaveTime();
+        }
     }
 
     /// <summary>

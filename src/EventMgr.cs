@@ -13,4 +13,41 @@ public class EventMgr : UnitySingleton<EventMgr> {
     {
 
     }
+
+    // 注册事件
+    public void add_event_listener(string event_name, event_handler h)
+    {
+        if (dic.ContainsKey(event_name))
+        {
+            dic[event_name] += h;
+        }
+        else
+        {
+            dic.Add(event_name, h);
+        }
+    }
+
+    // 注销事件
+    public void remove_event_listener(string event_name, event_handler h)
+    {
+        if (!dic.ContainsKey(event_name))
+        {
+            return;
+        }
+        dic[event_name] -= h;
+        if (dic[event_name] == null)
+        {
+            dic.Remove(event_name);
+        }
+    }
+
+    // 派发事件
+    public void dispatch_event(string event_name, object udata)
+    {
+        event_handler h;
+        if (dic.TryGetValue(event_name, out h))
+        {
+            h(event_name, udata);
+        }
+    }
 }

@@ -7,10 +7,17 @@ public class PostEffectBase : MonoBehaviour {
     public Shader shader;
     private Material _material;
     /// <summary>
-    /// Get-only auto property with no initializer, so it stays null unless a constructor sets it.
+    /// Made from shader on the first read; later reads return the same material.
     /// </summary>
     public Material _Material
     {
-        get;
+        get
+        {
+            if (_material == null)
+            {
+                _material = new Material(shader);
+            }
+            return _material;
+        }
     }
 }

@@ -5,6 +5,26 @@ using UnityEngine;
 /// </summary>
 public class RoleCtrl : MonoBehaviour
 {
+    void Awake()
+    {
+        OnInit();
+    }
+
+    void OnEnable()
+    {
+        OnOpen();
+    }
+
+    void OnDisable()
+    {
+        OnClose();
+    }
+
+    void OnDestroy()
+    {
+        OnBeforeDestroy();
+    }
+
     public virtual void OnInit()
     {
     }

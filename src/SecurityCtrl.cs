@@ -80,13 +80,28 @@ public class SecurityCtrl : RoleCtrl
         meshAgent.SetDestination(pos);
     }
 
+    public override void OnInit()
+    {
+        base.OnInit();
+        securityFSMManager = new SecurityFSMManager(this);
+        EventMgr.ins.add_event_listener("AttackBoss", AttackBoss);
+        EventMgr.ins.add_event_listener("SubBoss", SubBoss);
+    }
+
     public override void OnOpen()
     {
         base.OnOpen();
     }
 
+    void Update()
+    {
+        securityFSMManager.OnUpdate();
+    }
+
     protected override void OnBeforeDestroy()
     {
         base.OnBeforeDestroy();
+        EventMgr.ins.remove_event_listener("AttackBoss", AttackBoss);
+        EventMgr.ins.remove_event_listener("SubBoss", SubBoss);
     }
 }

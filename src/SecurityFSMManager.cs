@@ -10,6 +10,17 @@ public class SecurityFSMManager
     private FSM<SecurityFSMManager> m_CurrFSM;//管理状态的状态机
     public SecurityCtrl CurrRoleCtrl { get; private set; }
 
+    public SecurityFSMManager(SecurityCtrl roleCtrl)
+    {
+        CurrRoleCtrl = roleCtrl;
+        m_CurrFSM = new FSM<SecurityFSMManager>(
+            new SecurityFSMIdle { _FSMState = (sbyte)SecurityFSMState.Idle },
+            new SecurityFSMRun { _FSMState = (sbyte)SecurityFSMState.Run },
+            new SecurityFSMPatrol { _FSMState = (sbyte)SecurityFSMState.Patrol },
+            new SecurityFSMAttack { _FSMState = (sbyte)SecurityFSMState.Attack });
+        m_CurrFSM.ChangeState((sbyte)SecurityFSMState.Idle);
+    }
+
     public FSM<SecurityFSMManager> CurrFSM
     {
         get

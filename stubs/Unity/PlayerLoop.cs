@@ -3,6 +3,8 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.Threading;
 
 namespace UnityEngine
 {
@@ -15,12 +17,18 @@ namespace UnityEngine
         internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
         internal static double time;
 
-        /// <summary>Runs frames for the given seconds of game time, or until Application.Quit().</summary>
+        /// <summary>Runs frames, in step with the clock, for the given seconds or until Application.Quit().</summary>
         public static void Run(float seconds)
         {
             int frames = (int)Math.Round(seconds / Step);
+            Stopwatch clock = Stopwatch.StartNew();
             for (int i = 0; i < frames && !Application.quitting; i++)
             {
+                int wait = (int)(i * Step * 1000 - clock.ElapsedMilliseconds);
+                if (wait > 0)
+                {
+                    Thread.Sleep(wait);
+                }
                 Frame();
             }
         }
