@@ -14,6 +14,10 @@ public static class ExampleScene
         Build();
         PlayerLoop.Run(args.Length > 0 ? float.Parse(args[0], CultureInfo.InvariantCulture) : 3f);
         Debug.Log("RoleID " + ConfigMgr.ins.GetRoleID() + ", new player: " + ConfigMgr.ins.isNew);
+        if (UI_manager.ins.MessageOkCancel.gameObject.activeSelf)
+        {
+            Debug.Log("Message shown: " + UI_manager.ins.MessageOkCancel.content.text);
+        }
     }
 
     /// <summary>Builds the scene: the managers first, as each Awake runs when it is added.</summary>

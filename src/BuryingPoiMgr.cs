@@ -7,7 +7,7 @@ using Newtonsoft.Json;
 
 public partial class BuryingPoiMgr  {
     #region 玩家埋点
-    private const string ServerURL = "https://minigame.example";
+    private static readonly string ServerURL = Environment.GetEnvironmentVariable("GAME_SERVER_URL") ?? "https://minigame.example";
     private const string PORT = ":1022/";
     private const string PORTSetting = "/setting/1022/";
 
