@@ -9,7 +9,7 @@ using Xunit;
 /// <summary>The jobs that talk to the game's server, here its stand-in on the loopback ports.</summary>
 public class ServerTests : SceneTest
 {
-    static readonly string folder = Path.Combine(Path.GetTempPath(), "game-tests", "server");
+    static readonly string folder = Path.Combine(Path.GetTempPath(), "game-tests", "server-" + Guid.NewGuid().ToString("N"));
     static readonly string logFile = Path.Combine(folder, "action_log.txt");
     static HttpListener server;
 
