@@ -109,13 +109,13 @@ public class ConfigMgr : UnitySingleton<ConfigMgr>
     /// <returns></returns>
     public IEnumerator LoadSystemData()
     {
-        RoleId = PlayerPrefs.GetString(PlayerPrefsConst.PPConst_RoleID);
+        RoleId = PlayerPrefsMgr.GetString(PlayerPrefsConst.PPConst_RoleID);
         if (string.IsNullOrEmpty(RoleId))
         {
             RoleId = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds().ToString();
-            PlayerPrefs.SetString(PlayerPrefsConst.PPConst_RoleID, RoleId);
+            PlayerPrefsMgr.SetString(PlayerPrefsConst.PPConst_RoleID, RoleId);
         }
-        string data = PlayerPrefs.GetString(PlayerPrefsConst.PPConst_game_data);
+        string data = PlayerPrefsMgr.GetString(PlayerPrefsConst.PPConst_game_data);
         if (string.IsNullOrEmpty(data))
         {
             _gdata = new GData();

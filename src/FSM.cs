@@ -82,10 +82,7 @@ namespace PRIBEVAN
 
         public void OnUpdate()
         {
-            if (CurrState != null)
-            {
-                CurrState.OnUpdate();
-            }
+            CurrState.OnUpdate();
         }
     }
 }
