@@ -86,7 +86,7 @@ public partial class BuryingPoiMgr  {
 
     public static IEnumerator Version_log()
     {
-        UnityWebRequest webRequest = UnityWebRequest.Get(ServerURL + PORTSetting + VERSION_LOG + ".json");
+        using UnityWebRequest webRequest = UnityWebRequest.Get(ServerURL + PORTSetting + VERSION_LOG + ".json");
         yield return webRequest.SendWebRequest();
         if (webRequest.downloadHandler.text == "")
         {
@@ -124,7 +124,7 @@ public partial class BuryingPoiMgr  {
         }
         www_path = pp_data;
 
-        UnityWebRequest www = UnityWebRequest.Get(www_path);
+        using UnityWebRequest www = UnityWebRequest.Get(www_path);
 
         yield return www.SendWebRequest();
 #if UNITY_2020_2_OR_NEWER
@@ -134,7 +134,7 @@ public partial class BuryingPoiMgr  {
 #endif
         {
             yield return null;
-            UnityWebRequest unityWebRequest = UnityWebRequest.Get(path_end);
+            using UnityWebRequest unityWebRequest = UnityWebRequest.Get(path_end);
             yield return unityWebRequest.SendWebRequest();
             InsertADMgr.ins.insertAd = JsonConvert.DeserializeObject<InsertAdInfo>(unityWebRequest.downloadHandler.text);
         }

@@ -21,6 +21,7 @@ public class DroneMgr : UnitySingleton<DroneMgr>
     {
         // Dictionary.Add throws on a duplicate Id, so remove the old controller before re-adding
         // it.
+        list.Remove(Id);
         list.Add(Id, Controller);
     }
 

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using PRIBEVAN;
@@ -105,6 +107,22 @@ public class GameTests : SceneTest
         Assert.False(effect.activeSelf);
         Assert.Same(effect, EffectMgr.ins.GetEffect("Effect/Smoke"));
         Assert.True(effect.activeSelf);
+
+        // An effect gone during the wait (Unity's destroyed objects equal null) is skipped quietly.
+        StringWriter output = new StringWriter();
+        TextWriter console = Console.Out;
+        Console.SetOut(output);
+        try
+        {
+            EffectMgr.ins.EffectInBack(null, 0.1f, "Effect/Smoke", () => back = false);
+            PlayerLoop.Run(0.2f);
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
+        Assert.Equal("", output.ToString());
+        Assert.True(back);
     }
 
     [Fact]

@@ -72,12 +72,14 @@ public class ManagerTests : SceneTest
     }
 
     [Fact]
-    public void DronesAreAddedOnceAndDeleted()
+    public void DronesAreReplacedByIdAndDeleted()
     {
         DroneMgr droneMgr = Add<DroneMgr>("Managers");
         DronesController drone = Add<DronesController>("Drone");
+        DronesController newDrone = Add<DronesController>("NewDrone");
         droneMgr.AddDronesController(1, drone);
-        Assert.Throws<System.ArgumentException>(() => droneMgr.AddDronesController(1, drone));
+        droneMgr.AddDronesController(1, newDrone);
+        Assert.Same(newDrone, Assert.Single(droneMgr.list).Value);
         droneMgr.DeleteDronesController(1);
         Assert.Empty(droneMgr.list);
     }

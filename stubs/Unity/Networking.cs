@@ -15,7 +15,7 @@ namespace UnityEngine.Networking
 
     public class UnityWebRequestAsyncOperation : AsyncOperation { }
 
-    public class UnityWebRequest
+    public class UnityWebRequest : IDisposable
     {
         static readonly HttpClient client = new HttpClient();
 
@@ -78,6 +78,11 @@ namespace UnityEngine.Networking
                 operation.isDone = true;
             }
             return operation;
+        }
+
+        /// <summary>Nothing native is held here: the text is a managed string.</summary>
+        public void Dispose()
+        {
         }
     }
 }
