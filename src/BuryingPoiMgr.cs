@@ -110,7 +110,6 @@ public partial class BuryingPoiMgr  {
         var versionPath
                = Application.streamingAssetsPath + "/" + INSERTAD_LOG;
 
-        string www_path;
         string path_end;
         string pp_data = Application.persistentDataPath + "/" + INSERTAD_LOG;
         if ((!Application.platform.Equals(RuntimePlatform.Android)) || versionPath.StartsWith("http://") || versionPath.StartsWith("file://")
@@ -122,9 +121,7 @@ public partial class BuryingPoiMgr  {
         {
             path_end = "file://" + versionPath;
         }
-        www_path = pp_data;
-
-        using UnityWebRequest www = UnityWebRequest.Get(www_path);
+        using UnityWebRequest www = UnityWebRequest.Get(pp_data);
 
         yield return www.SendWebRequest();
 #if UNITY_2020_2_OR_NEWER

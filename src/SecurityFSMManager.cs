@@ -60,7 +60,7 @@ public class SecurityFSMManager
     /// </summary>
     public void ChangeStateBySpecial(SecurityFSMState state)
     {
-        CurrFSM.ChangeStateBySpecial(((sbyte)state));
+        CurrFSM.ChangeStateBySpecial((sbyte)state);
     }
 
     /// <summary>

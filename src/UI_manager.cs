@@ -35,8 +35,8 @@ public partial class UI_manager : UnitySingleton<UI_manager>
     /// <summary>
     /// UI池
     /// </summary>
-    private Dictionary<string, System.Collections.Generic.Queue<UI_ctrl>> m_UIPool
-        = new Dictionary<string, System.Collections.Generic.Queue<UI_ctrl>>();
+    private Dictionary<string, Queue<UI_ctrl>> m_UIPool
+        = new Dictionary<string, Queue<UI_ctrl>>();
 
     /// <summary>
     /// 每层免费宝箱的位置

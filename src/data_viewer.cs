@@ -4,7 +4,7 @@ public class data_viewer
 {
 	public static void write_bytes(byte[] dst, int offset, byte[] value)
 	{
-		System.Array.Copy ((System.Array)value, 0, (System.Array)dst, offset, value.Length);
+		System.Array.Copy (value, 0, dst, offset, value.Length);
 	}
 
 	public static ushort read_ushort_le(byte[] data, int offset)
