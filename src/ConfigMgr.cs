@@ -261,7 +261,7 @@ public class DMap
     {
         return studentMaxCount;
     }
-    public int GettudentSpecialMax()
+    public int GetStudentSpecialMax()
     {
         return studentSpecialMaxCount;
     }
@@ -349,7 +349,7 @@ public class DClassRoom
     {
         return buildingItemList;
     }
-    public void delteBuilding(string uid)
+    public void deleteBuilding(string uid)
     {
         // Removing an absent uid does nothing and does not throw.
         buildingItemList.Remove(uid);

@@ -34,7 +34,7 @@ public partial class MapMgr : UnitySingleton<MapMgr>
     {
         return ClassroomCtrlList;
     }
-    private IEnumerator LoadMapAssests()
+    private IEnumerator LoadMapAssets()
     {
         yield return null;
     }
@@ -62,7 +62,7 @@ public partial class MapMgr : UnitySingleton<MapMgr>
     /// <summary>
     /// 获取指定地区的起始点
     /// </summary>
-    public Vector3 GetStartPostion(int Floor)
+    public Vector3 GetStartPosition(int Floor)
     {
         // Floor is 1-based: floor 1 reads PostList[0]. Floor 0, or a floor past the end of the
         // list, throws.
@@ -74,7 +74,7 @@ public partial class MapMgr : UnitySingleton<MapMgr>
     /// </summary>
     public Vector3 GetStartArg(int Floor)
     {
-        // Same 1-based rule as GetStartPostion: floor 1 reads ArgList[0].
+        // Same 1-based rule as GetStartPosition: floor 1 reads ArgList[0].
         return ArgList[Floor - 1];
     }
 }

@@ -3,7 +3,7 @@ using UnityEngine;
 public class OperationStateMgr : Singleton<OperationStateMgr>
 {
     int preIndex;
-    double operationRevenu;
+    double operationRevenue;
     double operationRevenueRequire;
     bool isUpdata;
     /// <summary>

@@ -33,7 +33,7 @@ public class QuestMgr : UnitySingleton<QuestMgr>
     /// <summary>
     /// 教室类型名与动画名对应表
     /// </summary>
-    public Dictionary<string, string> ClassroomeAnimName = new Dictionary<string, string>()
+    public Dictionary<string, string> ClassroomAnimName = new Dictionary<string, string>()
     {
         {"RadarWorkshop","priorWork"},
         {"Fosterage","Fosterage"},//幼教

@@ -57,7 +57,7 @@ public class SecurityCtrl : RoleCtrl
     /// <summary>
     /// 转换状态
     /// </summary>
-    /// <param enemyFSMState="state"></param>
+    /// <param name="securityFSMState"></param>
     public void ChangeState(SecurityFSMState securityFSMState)
     {
         securityFSMManager.ChangeState(securityFSMState);

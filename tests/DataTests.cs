@@ -46,8 +46,8 @@ public class DataTests : SceneTest
         room.SetOrAddExtraGold("desk", 4);
         Assert.Equal(4, room.ExtraGoldDic["desk"]);
 
-        room.delteBuilding("b1");
-        room.delteBuilding("b1");
+        room.deleteBuilding("b1");
+        room.deleteBuilding("b1");
         Assert.Empty(room.buildingItemList);
 
         Assert.Null(map.getBuild("Library"));

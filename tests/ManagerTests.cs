@@ -28,7 +28,7 @@ public class ManagerTests : SceneTest
         MapMgr mapMgr = Add<MapMgr>("Managers");
         mapMgr.PostList = new List<Vector3> { new Vector3(1, 0, 0), new Vector3(2, 0, 0) };
         mapMgr.ArgList = new List<Vector3> { new Vector3(0, 90, 0), new Vector3(0, 180, 0) };
-        Assert.Equal(new Vector3(2, 0, 0), mapMgr.GetStartPostion(2));
+        Assert.Equal(new Vector3(2, 0, 0), mapMgr.GetStartPosition(2));
         Assert.Equal(new Vector3(0, 90, 0), mapMgr.GetStartArg(1));
 
         ConfigMgr configMgr = mapMgr.gameObject.AddComponent<ConfigMgr>();
